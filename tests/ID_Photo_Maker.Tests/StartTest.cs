@@ -15,7 +15,7 @@ namespace ID_Photo_Maker.Tests
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
-                MainUI ui = (MainUI)Application.OpenForms[0];
+                MainUI ui = (MainUI)Application.OpenForms[Application.OpenForms.Count - 1];
                 TabControl tabs = Ui.Get<TabControl>(ui, "tabControl");
                 seen = string.Join("|", ui.Text, tabs.TabPages[0].Text, tabs.TabPages[1].Text,
                     Ui.Get<ComboBox>(ui, "cbPhotoSize").Text, Ui.Get<ComboBox>(ui, "cbPrintSize").Text,
