@@ -16,7 +16,8 @@ namespace com.fenmetia.register
         public RegisterForm()
         {
             InitializeComponent();
-            lbTrialDaysLeft.Text = "Trial days left: " + RegisterHelper.GetTrialDaysLeft();
+            // GetTrialDaysLeft goes negative once the trial is over; no days are left then.
+            lbTrialDaysLeft.Text = "Trial days left: " + Math.Max(0, RegisterHelper.GetTrialDaysLeft());
         }
 
         private void btnRegister_Click(object sender, EventArgs e)
