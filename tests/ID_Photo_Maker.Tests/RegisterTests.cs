@@ -49,10 +49,17 @@ namespace ID_Photo_Maker.Tests
             Ui.FreshRegistry();
             RegisterHelper.SaveTrialStartDate(DateTime.Now.AddDays(-20));
             MainUI ui = new MainUI();
+            // Should the program go on, this closes it after a while, so that the test fails
+            // instead of waiting for ever.
+            bool ended = true;
+            Timer guard = new Timer { Interval = 5000 };
+            guard.Tick += (s, e) => { ended = false; ui.Close(); };
+            guard.Start();
             List<string> seen = Ui.WithDialogs(() => Application.Run(ui));
+            guard.Dispose();
 
             Assert.Equal("Register ID Photo Maker: ", Assert.Single(seen));
-            Assert.False(ui.Visible);
+            Assert.True(ended);
         }
 
         [Fact]
