@@ -11,10 +11,15 @@ namespace ID_Photo_Maker.Tests
     /// </summary>
     public class RegisterTests
     {
-        private static MainUI StartInTrialDay(double days, out List<string> seen)
+        private static void TrialStartedDaysAgo(double days)
         {
             Ui.FreshRegistry();
             RegisterHelper.SaveTrialStartDate(DateTime.Now.AddDays(-days));
+        }
+
+        private static MainUI StartInTrialDay(double days, out List<string> seen)
+        {
+            TrialStartedDaysAgo(days);
             MainUI ui = new MainUI();
             seen = Ui.WithDialogs(() => ui.Show());
             return ui;
@@ -46,8 +51,7 @@ namespace ID_Photo_Maker.Tests
         [Fact]
         public void AfterTheTrialClosingTheDialogEndsTheProgram()
         {
-            Ui.FreshRegistry();
-            RegisterHelper.SaveTrialStartDate(DateTime.Now.AddDays(-20));
+            TrialStartedDaysAgo(20);
             MainUI ui = new MainUI();
             // Should the program go on, this closes it after a while, so that the test fails
             // instead of waiting for ever.
@@ -120,8 +124,7 @@ namespace ID_Photo_Maker.Tests
         [InlineData(-2.5, false, false, 17)]
         public void TrialDaysCountWholeDaysAndAStartInTheFutureIsOutsideTheTrial(double daysAgo, bool preTrial, bool trial, int left)
         {
-            Ui.FreshRegistry();
-            RegisterHelper.SaveTrialStartDate(DateTime.Now.AddDays(-daysAgo));
+            TrialStartedDaysAgo(daysAgo);
 
             Assert.Equal(preTrial, RegisterHelper.IsInPreTrial());
             Assert.Equal(trial, RegisterHelper.IsInTrial());
