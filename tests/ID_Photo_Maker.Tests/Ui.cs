@@ -154,7 +154,8 @@ namespace ID_Photo_Maker.Tests
         }
 
         /// <summary>
-        /// Types the path into a file dialog's name box and presses its Open or Save button.
+        /// Goes to the Personal place, since the folder the file dialog remembers may be gone, then
+        /// types the path into its name box and presses its Open or Save button.
         /// </summary>
         public static Func<Form, bool> ChooseFile(string path, string button)
         {
@@ -163,6 +164,16 @@ namespace ID_Photo_Maker.Tests
                 if (Find<Button>(f, button) == null)
                 {
                     return false;
+                }
+                foreach (Control places in f.Controls)
+                {
+                    foreach (Control place in places.Controls)
+                    {
+                        if (place.Text == "Personal")
+                        {
+                            Call(place, "PerformClick");
+                        }
+                    }
                 }
                 Find<ComboBox>(f, "").Text = path;
                 Find<Button>(f, button).PerformClick();
