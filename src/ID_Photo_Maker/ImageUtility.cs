@@ -34,9 +34,10 @@ namespace ID_Photo_Maker
             double imgHeight = image.Height;                                // 原始图片高度
             double radian = angle * Math.PI / 180;                          // 弧度制角度值
             double _radian = radian;
-            // Brings a negative angle into [0, 2π) by adding whole turns, so the quadrant tests
-            // below see one range. For example, -30° becomes 330°.
+            // Brings any angle into [0, 2π) by adding or taking away whole turns, so the quadrant
+            // tests below see one range. For example, -30° becomes 330° and 450° becomes 90°.
             for (; _radian < 0; _radian += 2 * Math.PI) ;
+            for (; _radian >= 2 * Math.PI; _radian -= 2 * Math.PI) ;
             double newWidth;                                                // 旋转后的实际宽度
             double newHeight;                                               // 旋转后的实际高度
             double s1;                                                      // 宽 第一段长度
@@ -167,6 +168,8 @@ namespace ID_Photo_Maker
             // Pixels that are transparent in the source show this colour through them.
             g.Clear(bgColor);
             g.DrawImage(originalImage, new Rectangle(0, 0, adjustedImage.Width, adjustedImage.Height), 0, 0, originalImage.Width, originalImage.Height, GraphicsUnit.Pixel, imageAttributes);
+            g.Dispose();
+            imageAttributes.Dispose();
 
             return adjustedImage;
 

@@ -84,11 +84,15 @@ namespace ID_Photo_Maker
             catch (Exception e)
             {
                 MessageBox.Show("Can not open the file." + e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // A dialog open has already reset the settings, so the kept image is redrawn with
+                // them.
+                RefreshAll();
                 return;
             }
 
             // The current image is replaced only after the new file decodes. A failed open keeps
             // the previous image.
+            _originImage?.Dispose();
             _originImage = img;
             InitWorkImage(_originImage);
 
@@ -127,6 +131,7 @@ namespace ID_Photo_Maker
                 width = height * originImage.Width / originImage.Height;
             }
 
+            _workImg?.Dispose();
             _workImg = new Bitmap(originImage, width, height);
 
             // Rotation always starts again from the unrotated _workImg, so _rotate is an absolute
@@ -150,6 +155,7 @@ namespace ID_Photo_Maker
 
             // This is kept so that slider moves can re-adjust without cropping again. It stays
             // null until an image has been loaded.
+            this._croppedPhoto?.Dispose();
             this._croppedPhoto = GetCroppedPhoto(_workRotatedImg);
 
             Bitmap bmp = ImageUtility.AdjustImage(
@@ -195,6 +201,7 @@ namespace ID_Photo_Maker
             Rectangle destRect = new Rectangle(0, 0, cropRect.Width, cropRect.Height); // crop the workrect
 
             gcroped.DrawImage(workRotatedImg, destRect, cropRect, GraphicsUnit.Pixel);
+            gcroped.Dispose();
 
             return cropedPhoto;
         }
@@ -202,8 +209,10 @@ namespace ID_Photo_Maker
         private void SetPreviewPhoto(Bitmap bmp)
         {
             // _previewPhoto is also what the print tab tiles.
+            Bitmap shown = _previewPhoto;
             _previewPhoto = bmp;
             pbPreview.BackgroundImage = _previewPhoto;
+            shown?.Dispose();
         }
 
         private void btnRotateAntiClockwise_Click(object sender, EventArgs e)
@@ -416,7 +425,9 @@ namespace ID_Photo_Maker
                 return;
             }
 
+            Image shown = this.pbPrint.BackgroundImage;
             this.pbPrint.BackgroundImage = GetTiledPhoto(this._previewPhoto);
+            shown?.Dispose();
             
             // Shows the paper as listed, even when the tiles were laid out on the turned sheet.
             this.lbPrintSizeInfo.Text = "PrintSize:" + this._printSize + ", PhotoSize:" + this._photoSize;
@@ -471,6 +482,7 @@ namespace ID_Photo_Maker
                     gprint.DrawRectangle(Pens.Black, destRect);
                 }
             }
+            gprint.Dispose();
 
             return printedBmp;
         }
@@ -513,7 +525,7 @@ namespace ID_Photo_Maker
             // An extension not matched below keeps JPEG.
             System.Drawing.Imaging.ImageFormat imgFormat = System.Drawing.Imaging.ImageFormat.Jpeg;
             string ext = Path.GetExtension(dlg.FileName);
-            switch (ext)
+            switch (ext.ToLower())
             {
                 case ".jpg":
                     {
@@ -582,6 +594,10 @@ namespace ID_Photo_Maker
             Bitmap saveBmp = GetTiledPhoto(bmp);
 
             saveBmp.Save(dlg.FileName, imgFormat);
+            rotatedImg.Dispose();
+            croppedPhoto.Dispose();
+            bmp.Dispose();
+            saveBmp.Dispose();
             MessageBox.Show("Successfully saved the image. Please print it with the size you specified.", "Congratulations!",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -56,12 +56,18 @@ namespace ID_Photo_Maker
         /// <summary>
         /// The frame starts at half the bound width, centred across, and sits at _minSize from the
         /// top. For example, a bound 400 wide with ratio 0.75 gives 200 x 266 at x = 100, y = 20.
-        /// The height is not checked against the bound height.
+        /// A frame that would reach past the bound's bottom takes the bound height less _minSize
+        /// above and below instead, so a 640 x 360 bound with ratio 0.75 gives 240 x 320.
         /// </summary>
         public void InitRect()
         {
             int width_draw = _bound.Width / 2;
             int height_draw = (int)(width_draw / this._ratio);
+            if (WorkRect._minSize + height_draw > _bound.Height)
+            {
+                height_draw = _bound.Height - 2 * WorkRect._minSize;
+                width_draw = (int)(height_draw * this._ratio);
+            }
             int x = (_bound.Width - width_draw) / 2;
             int y = WorkRect._minSize;
             _rect = new Rectangle(x, y, width_draw, height_draw);

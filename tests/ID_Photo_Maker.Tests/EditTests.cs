@@ -136,6 +136,9 @@ namespace ID_Photo_Maker.Tests
                 Rectangle grown = Frame(ui);
                 Assert.Equal(new Point(r.X - 9, r.Right), new Point(grown.X, grown.Right));
                 Assert.InRange(grown.Bottom - r.Bottom, -1, 1);
+
+                // A frame too tall for a wide bound is fitted to the bound's height.
+                Assert.Equal(new Rectangle(200, 20, 240, 320), new WorkRect(0.75f, 640, 360).Rect);
             }
         }
 

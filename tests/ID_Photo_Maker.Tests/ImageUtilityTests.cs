@@ -6,15 +6,16 @@ namespace ID_Photo_Maker.Tests
     public class ImageUtilityTests
     {
         /// <summary>
-        /// One angle in each quadrant: the box holds the turned image (a right angle may round up
-        /// by a pixel), and the source's top-left mark lands where a clockwise turn puts it.
-        /// A negative mark position counts from the far side.
+        /// One angle in each quadrant, and one past a whole turn: the box holds the turned image
+        /// (a right angle may round up by a pixel), and the source's top-left mark lands where a
+        /// clockwise turn puts it. A negative mark position counts from the far side.
         /// </summary>
         [Theory]
         [InlineData(30f, 112, 94, 27, 7)]
         [InlineData(90f, 50, 100, -6, 5)]
         [InlineData(180f, 100, 50, -6, -6)]
         [InlineData(-90f, 50, 100, 5, -6)]
+        [InlineData(450f, 50, 100, -6, 5)]
         public void RotateImageTurnsClockwiseInsideItsBoundingBox(float angle, int width, int height, int markX, int markY)
         {
             Bitmap source = new Bitmap(100, 50);
