@@ -7,7 +7,7 @@ using Xunit;
 namespace ID_Photo_Maker.Tests
 {
     /// <summary>
-    /// Jobs 2 to 7: open, turn, frame, adjust, size and colour the photo on the Photo Edit tab.
+    /// Open, turn, frame, adjust, size and colour the photo on the Photo Edit tab.
     /// </summary>
     public class EditTests
     {

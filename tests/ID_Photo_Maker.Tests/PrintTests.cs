@@ -8,7 +8,7 @@ using Xunit;
 namespace ID_Photo_Maker.Tests
 {
     /// <summary>
-    /// Jobs 8 and 9: the print sheet on the Print Preview tab, and saving it.
+    /// The print sheet on the Print Preview tab, and saving it.
     /// </summary>
     public class PrintTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace ID_Photo_Maker.Tests
 {
     /// <summary>
-    /// Jobs 10 and 11: the trial gate at start, the register dialog, and the rules beneath them.
+    /// The trial gate at start, the register dialog, and the rules beneath them.
     /// </summary>
     public class RegisterTests
     {
