@@ -33,11 +33,10 @@ namespace ID_Photo_Maker
             double imgWidth = image.Width;                                  // 原始图片宽度
             double imgHeight = image.Height;                                // 原始图片高度
             double radian = angle * Math.PI / 180;                          // 弧度制角度值
-            double _radian = radian;
             // Brings any angle into [0, 2π) by adding or taking away whole turns, so the quadrant
             // tests below see one range. For example, -30° becomes 330° and 450° becomes 90°.
-            for (; _radian < 0; _radian += 2 * Math.PI) ;
-            for (; _radian >= 2 * Math.PI; _radian -= 2 * Math.PI) ;
+            for (; radian < 0; radian += 2 * Math.PI) ;
+            for (; radian >= 2 * Math.PI; radian -= 2 * Math.PI) ;
             double newWidth;                                                // 旋转后的实际宽度
             double newHeight;                                               // 旋转后的实际高度
             double s1;                                                      // 宽 第一段长度
@@ -46,25 +45,25 @@ namespace ID_Photo_Maker
             double s4;                                                      // 宽 第二段长度
 
             // 旋转角度在[0,90)或[180,270)之间
-            if ((_radian >= 0 && _radian < Math.PI / 2) || (_radian >= Math.PI && _radian < Math.PI * 1.5))
+            if ((radian >= 0 && radian < Math.PI / 2) || (radian >= Math.PI && radian < Math.PI * 1.5))
             {
                 // The rotated image's bounding box is split into segments. Each side is the
                 // width's projection plus the height's projection on that axis. For a 100x50 image
                 // at 30°: s1=86.6, s2=50, s3=43.3, s4=25, so the box is 111.6 x 93.3.
-                s1 = Math.Abs(Math.Cos(_radian)) * imgWidth;
-                s2 = Math.Abs(Math.Sin(_radian)) * imgWidth;
-                s3 = Math.Abs(Math.Cos(_radian)) * imgHeight;
-                s4 = Math.Abs(Math.Sin(_radian)) * imgHeight;
+                s1 = Math.Abs(Math.Cos(radian)) * imgWidth;
+                s2 = Math.Abs(Math.Sin(radian)) * imgWidth;
+                s3 = Math.Abs(Math.Cos(radian)) * imgHeight;
+                s4 = Math.Abs(Math.Sin(radian)) * imgHeight;
             }
             else
             {
                 // In [90,180) and [270,360) the roles of width and height swap, so the segments
                 // are taken from the other side. This keeps s1+s4 as the box width and s3+s2 as
                 // the box height.
-                s1 = Math.Abs(Math.Sin(_radian)) * imgHeight;
-                s2 = Math.Abs(Math.Cos(_radian)) * imgHeight;
-                s3 = Math.Abs(Math.Sin(_radian)) * imgWidth;
-                s4 = Math.Abs(Math.Cos(_radian)) * imgWidth;
+                s1 = Math.Abs(Math.Sin(radian)) * imgHeight;
+                s2 = Math.Abs(Math.Cos(radian)) * imgHeight;
+                s3 = Math.Abs(Math.Sin(radian)) * imgWidth;
+                s4 = Math.Abs(Math.Cos(radian)) * imgWidth;
             }
             newWidth = s1 + s4;
             newHeight = s3 + s2;
@@ -88,7 +87,7 @@ namespace ID_Photo_Maker
                 // DrawImage with three points maps them to the source's upper-left, upper-right
                 // and lower-left corners. Each quadrant puts the rotated upper-left corner on a
                 // different edge of the box.
-                if (_radian >= 0 && _radian < Math.PI / 2)
+                if (radian >= 0 && radian < Math.PI / 2)
                 {
                     p = new Point[] {
                         new Point((int)s4, 0),
@@ -96,7 +95,7 @@ namespace ID_Photo_Maker
                         new Point(0, (int)s3) 
                     };
                 }
-                else if (_radian >= Math.PI / 2 && _radian < Math.PI)
+                else if (radian >= Math.PI / 2 && radian < Math.PI)
                 {
                     p = new Point[] {
                          new Point(intNewWidth, (int)s2),
@@ -104,7 +103,7 @@ namespace ID_Photo_Maker
                          new Point((int)s4, 0)
                     };
                 }
-                else if (_radian >= Math.PI && _radian < Math.PI * 1.5)
+                else if (radian >= Math.PI && radian < Math.PI * 1.5)
                 {
                     p = new Point[] {
                          new Point((int)s1, intNewHeight),                 
