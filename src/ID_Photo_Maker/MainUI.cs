@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ID_Photo_Maker;
 using com.fenmetia.register;
 using System.IO;
 
@@ -181,17 +180,15 @@ namespace ID_Photo_Maker
             float stretchRatio = 1;
             if (workRotatedImg.Width >= workRotatedImg.Height)
             {
-                stretchRatio = (float)workRotatedImg.Width / (float)pbMain.Width;
+                stretchRatio = (float)workRotatedImg.Width / pbMain.Width;
             }
             else
             {
-                stretchRatio = (float)workRotatedImg.Height / (float)pbMain.Height;
+                stretchRatio = (float)workRotatedImg.Height / pbMain.Height;
             }
 
-            Rectangle workRectt = this._workRect.Rect;
-
             Rectangle cropRect = new Rectangle(
-                (int)(workRectt.X * stretchRatio),
+                (int)(_workRect.Rect.X * stretchRatio),
                 (int)(_workRect.Rect.Y * stretchRatio),
                 (int)(_workRect.Rect.Width * stretchRatio),
                 (int)(_workRect.Rect.Height * stretchRatio));
@@ -345,7 +342,7 @@ namespace ID_Photo_Maker
             }
 
             // The crop frame keeps the photo's width/height. For example, 35x45 gives about 0.778.
-            _workRect.Ratio = ((float)this._photoSize.Width / (float)this._photoSize.Height);
+            _workRect.Ratio = ((float)this._photoSize.Width / this._photoSize.Height);
 
             pbMain.Invalidate();
             UpdatePreviewImage();
@@ -443,8 +440,8 @@ namespace ID_Photo_Maker
         {
             Size printSize = IsHorizonalPrint() ? this._printSize : new Size(this._printSize.Height, this._printSize.Width);
 
-            int printWidth = (int)((float)(finalSinglePhoto.Width * printSize.Width) / (float)this._photoSize.Width);
-            int printHeight = (int)((float)(finalSinglePhoto.Height * printSize.Height) / (float)this._photoSize.Height);
+            int printWidth = (int)((float)(finalSinglePhoto.Width * printSize.Width) / this._photoSize.Width);
+            int printHeight = (int)((float)(finalSinglePhoto.Height * printSize.Height) / this._photoSize.Height);
 
             Bitmap printedBmp = new Bitmap(printWidth, printHeight);
             Graphics gprint = Graphics.FromImage(printedBmp);
